@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class BGMusic : MonoBehaviour
+{
+	public static BGMusic instance;
+
+	void Awake()
+	{
+		instance = this;
+	}
+}

@@ -1,0 +1,4 @@
+public static class KGlobal
+{
+	public static int revivenum;
+}

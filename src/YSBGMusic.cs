@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class YSBGMusic : MonoBehaviour
+{
+	public static YSBGMusic instance;
+
+	void Awake()
+	{
+		instance = this;
+	}
+}

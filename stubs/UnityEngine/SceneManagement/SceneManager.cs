@@ -1,0 +1,22 @@
+// Stand-in for Unity's SceneManager: one active scene; loading another unloads the old one's objects.
+using System;
+
+namespace UnityEngine.SceneManagement
+{
+	public static class SceneManager
+	{
+		private static Scene active;
+
+		public static Scene GetActiveScene()
+		{
+			return active;
+		}
+
+		public static void LoadScene(string sceneName)
+		{
+			GameObject.scene.Clear();
+			active.name = sceneName;
+			Console.WriteLine("scene " + sceneName + " loaded");
+		}
+	}
+}
