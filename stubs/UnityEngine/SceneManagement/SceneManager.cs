@@ -1,4 +1,5 @@
-// Stand-in for Unity's SceneManager: one active scene; loading another unloads the old one's objects.
+// Stand-in for Unity's SceneManager: one active scene; loading another unloads the old one's objects,
+// then sceneLoaded lets the player of Unity's part (example/) build the new one.
 using System;
 
 namespace UnityEngine.SceneManagement
@@ -6,6 +7,8 @@ namespace UnityEngine.SceneManagement
 	public static class SceneManager
 	{
 		private static Scene active;
+
+		public static event Action<Scene, LoadSceneMode> sceneLoaded;
 
 		public static Scene GetActiveScene()
 		{
@@ -17,6 +20,7 @@ namespace UnityEngine.SceneManagement
 			GameObject.scene.Clear();
 			active.name = sceneName;
 			Console.WriteLine("scene " + sceneName + " loaded");
+			sceneLoaded?.Invoke(active, LoadSceneMode.Single);
 		}
 	}
 }
