@@ -50,20 +50,22 @@ public static class Example
 		}
 		Add("Canvas/Information").SetActive(false);
 		GameObject service = new GameObject("Service");
-		service.AddComponent<Service>();
 		protectballonMainmenu mainmenu = service.AddComponent<protectballonMainmenu>();
 		mainmenu.CoinShowText = Add("Canvas/CoinShowText").AddComponent<Text>();
 		mainmenu.Game5Lock = Add("Canvas/Game5Lock");
-		GameObject[] scripts = { service, new GameObject("BGMusic"), new GameObject("DontStopmusic"), new GameObject("YSBGMusic"), new GameObject("CoinManager") };
-		scripts[1].AddComponent<BGMusic>();
-		scripts[2].AddComponent<DontStopmusic>();
-		scripts[3].AddComponent<YSBGMusic>();
-		scripts[4].AddComponent<DashyCube.CoinManager>();
+		Component[] scripts =
+		{
+			service.AddComponent<Service>(),
+			new GameObject("BGMusic").AddComponent<BGMusic>(),
+			new GameObject("DontStopmusic").AddComponent<DontStopmusic>(),
+			new GameObject("YSBGMusic").AddComponent<YSBGMusic>(),
+			new GameObject("CoinManager").AddComponent<DashyCube.CoinManager>()
+		};
 		foreach (string message in new[] { "Awake", "Start" })
 		{
-			foreach (GameObject script in scripts)
+			foreach (Component script in scripts)
 			{
-				script.SendMessage(message);
+				script.gameObject.SendMessage(message);
 			}
 		}
 	}
