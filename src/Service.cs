@@ -41,7 +41,7 @@ public static class PlayerPrefsExtend
 		{
 			PlayerPrefs.SetString(key, builder.ToString());
 		}
-		catch(System.Exception exception)
+		catch(System.Exception)
 		{
 			return false;
 		}
@@ -100,7 +100,7 @@ public static class PlayerPrefsExtend
 		{
 			PlayerPrefs.SetString(key, builder.ToString());
 		}
-		catch(System.Exception exception)
+		catch(System.Exception)
 		{
 			return false;
 		}
@@ -159,7 +159,7 @@ public static class PlayerPrefsExtend
 		{
 			PlayerPrefs.SetString(key, builder.ToString());
 		}
-		catch(System.Exception exception)
+		catch(System.Exception)
 		{
 			return false;
 		}
@@ -211,7 +211,7 @@ public static class PlayerPrefsExtend
 		{
 			PlayerPrefs.SetString(key, string.Join(separator.ToString(), stringArray));
 		}
-		catch(System.Exception exception)
+		catch(System.Exception)
 		{
 			return false;
 		}
@@ -347,8 +347,7 @@ public class Service : MonoBehaviour {
 			jo.Call("SDKPay", index, order_num);               
 	}
 	public void GetPayCallback(string str) {  
-		bool bb = bool.Parse(str);  
-		if(bb){ // 支付成功    
+		if(bool.Parse(str)){ // 支付成功    
 			if(order_num==1){
 				_Coin = PlayerPrefs.GetInt ("Coin",0)+500; 
 				PlayerPrefs.SetInt("Coin",_Coin);
@@ -391,8 +390,7 @@ public class Service : MonoBehaviour {
 			jo.Call("show_Inter_Video_Ad", order_num1);               
 	}
 	public void GetVideoCallback(string str) {  
-		bool bb = bool.Parse(str);  
-		if(bb){
+		if(bool.Parse(str)){
 			if(order_num1 ==1){
 				_Coin = PlayerPrefs.GetInt ("Coin",0)+500; 
 				PlayerPrefs.SetInt("Coin",_Coin);
@@ -435,8 +433,7 @@ public class Service : MonoBehaviour {
 			jo.Call("show_Cm_Dialog", order_num2);               
 	}
 	public void GetCmCallback(string str) {  
-		bool bb = bool.Parse(str);  
-		if(bb){
+		if(bool.Parse(str)){
 			if(order_num2 ==1){
 				_Coin = PlayerPrefs.GetInt ("Coin",0)+5000; 
 				PlayerPrefs.SetInt("Coin",_Coin);
@@ -455,8 +452,7 @@ public class Service : MonoBehaviour {
 			jo.Call("get_Show_Video_Button");               
 	}
 	public void GetValueOfVideoCallback(string str) {         
-		int mytest = int.Parse(str);	
-		GlobalValue.VideoAppear = mytest;
+		GlobalValue.VideoAppear = int.Parse(str);
 	}	
 	public void CallCommentAppeared() {
 			AndroidJavaClass jcPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
@@ -464,8 +460,7 @@ public class Service : MonoBehaviour {
 			jo.Call("get_Show_Cm_Button");               
 	}
 	public void GetValueOfCommentCallback(string str) {         
-		int mytest = int.Parse(str);	
-		GlobalValue.CommentAppear = mytest;
+		GlobalValue.CommentAppear = int.Parse(str);
 	}
 	public void CallCdkey() {
 			AndroidJavaClass jcPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
@@ -504,8 +499,7 @@ public class Service : MonoBehaviour {
 			jo.Call("get_NoTest_BL");               
 	}
 	public void GetPercentCallback(string str) {         
-		int mytest = int.Parse(str);	
-		GlobalValue.GetNoTest_BL = mytest;
+		GlobalValue.GetNoTest_BL = int.Parse(str);
 	}	
 	public void CallBudan() {
 			AndroidJavaClass jcPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
@@ -525,8 +519,7 @@ public class Service : MonoBehaviour {
 			jo.Call("get_Show_Ad_Level");               
 	}
 	public void GetShowAdsLevel(string str) {         
-		int mytest = int.Parse(str);	
-		GlobalValue.GetShowAdsLevel = mytest;
+		GlobalValue.GetShowAdsLevel = int.Parse(str);
 	}
 	public void CallShowAds() {
 			AndroidJavaClass jcPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
@@ -593,8 +586,7 @@ public class Service : MonoBehaviour {
 			jo.Call("get_UI_Type");               
 	}
 	public void GetUIType(string str) {         
-		int mytest = int.Parse(str);	
-		GlobalValue.UITpyeAppear = mytest;
+		GlobalValue.UITpyeAppear = int.Parse(str);
 	}
 	public void OpenInfo(){
 		GameObject Canvas = GameObject.Find("Canvas");
