@@ -354,8 +354,8 @@ public class Service : MonoBehaviour {
 				GlobalValue.TheRecordNumber[0] = 1;
 				PlayerPrefsExtend.SetIntArray("TheRecordNumber",GlobalValue.TheRecordNumber);
 				GameObject Canvas = GameObject.Find("Canvas");
-				GameObject Shaop = Canvas.transform.Find("MainMenuBackground/Shop/MainMenuShop(Clone)/Commodity1/Buy1").gameObject;
-				Shaop.SetActive(false);
+				GameObject BuyButton = Canvas.transform.Find("MainMenuBackground/Shop/MainMenuShop(Clone)/Commodity1/Buy1").gameObject;
+				BuyButton.SetActive(false);
 			}else if(order_num==2){
 				_Coin = PlayerPrefs.GetInt ("Coin",0)+1000; 
 				PlayerPrefs.SetInt("Coin",_Coin);
@@ -468,26 +468,26 @@ public class Service : MonoBehaviour {
 			jo.Call("show_Ex_Dialog");               
 	}
 	public void GetEx_ID(string str) { 
-		int mytest = int.Parse(str);
-		if(mytest ==1){
+		int codeId = int.Parse(str);
+		if(codeId ==1){
 			_Coin = PlayerPrefs.GetInt ("Coin",0)+500; 
-		}else if(mytest ==2){
+		}else if(codeId ==2){
 			_Coin = PlayerPrefs.GetInt ("Coin",0)+1000; 
-		}else if(mytest ==3){
+		}else if(codeId ==3){
 			_Coin = PlayerPrefs.GetInt ("Coin",0)+1500; 
-		}else if(mytest ==4){
+		}else if(codeId ==4){
 			_Coin = PlayerPrefs.GetInt ("Coin",0)+2000; 
-		}else if(mytest ==5){
+		}else if(codeId ==5){
 			_Coin = PlayerPrefs.GetInt ("Coin",0)+2500; 
-		}else if(mytest ==6){
+		}else if(codeId ==6){
 			_Coin = PlayerPrefs.GetInt ("Coin",0)+3000; 
-		}else if(mytest ==7){
+		}else if(codeId ==7){
 			_Coin = PlayerPrefs.GetInt ("Coin",0)+3500; 
-		}else if(mytest ==8){
+		}else if(codeId ==8){
 			_Coin = PlayerPrefs.GetInt ("Coin",0)+4000; 
-		}else if(mytest ==9){
+		}else if(codeId ==9){
 			_Coin = PlayerPrefs.GetInt ("Coin",0)+4500; 
-		}else if(mytest ==10){
+		}else if(codeId ==10){
 			_Coin = PlayerPrefs.GetInt ("Coin",0)+5000; 
 		}
 		PlayerPrefs.SetInt("Coin",_Coin);
@@ -507,9 +507,9 @@ public class Service : MonoBehaviour {
 			jo.Call("check_Budan_Now");               
 	}
 	public void GetBudanCallback(string str) {         
-		int mytest = int.Parse(str);	
-		if(mytest!=0){
-			order_num = mytest;
+		int order = int.Parse(str);	
+		if(order!=0){
+			order_num = order;
 			GetPayCallback("true");
 		}
 	}
@@ -531,10 +531,10 @@ public class Service : MonoBehaviour {
 			AndroidJavaObject jo = jcPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 			jo.Call("checkSendFlag_Again");               
 	}
-	public void CallShowToast(string str0) {
+	public void CallShowToast(string message) {
 			AndroidJavaClass jcPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 			AndroidJavaObject jo = jcPlayer.GetStatic<AndroidJavaObject>("currentActivity");
-			jo.Call("showToast",str0);               
+			jo.Call("showToast",message);               
 	}
 	public void GameExit(){
 		if(SceneManager.GetActiveScene().name == "Menu"&&LevelSelection.activeSelf){
